@@ -13,6 +13,44 @@ namespace CameraControlLib
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface ICamControl
     {
+        [DispId(1)]
+        string RemoteHost
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+        [DispId(2)]
+        int RemotePort
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(3)]
+        string UserName
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+        [DispId(4)]
+        string Password
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
         /// <summary>
         /// InternalCall with ComImport means the runtime forwards the call to the COM object; no
         /// managed body exists or may be added.
@@ -35,6 +73,14 @@ namespace CameraControlLib
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(10)]
         void StopTransmitAudio();
+        [DispId(11)]
+        int VideoConnectionType
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(12)]
         void Snapshot([MarshalAs(UnmanagedType.BStr)] string FileName);
@@ -44,6 +90,24 @@ namespace CameraControlLib
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(14)]
         void StopRecord();
+        [DispId(15)]
+        int RecordFileSize
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(16)]
+        string RecordFileName
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(17)]
         int FactoryDefault();
@@ -54,6 +118,46 @@ namespace CameraControlLib
         [DispId(19)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string GetConfig();
+        [DispId(21)]
+        bool CopyNewFrame
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(22)]
+        bool DisplayImage
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(23)]
+        int ScaleWidth
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(24)]
+        int ScaleHeight
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(25)]
+        bool CopyNewAudioSample
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
         /// <summary>
         /// All three arguments go out as BSTRs; numeric settings must be passed as text.
         /// </summary>
@@ -68,6 +172,22 @@ namespace CameraControlLib
         [DispId(27)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string GetCameraParameter([In][MarshalAs(UnmanagedType.BStr)] string GroupName, [In][MarshalAs(UnmanagedType.BStr)] string ParameterName);
+        [DispId(28)]
+        int CtlBackColor
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(29)]
+        int NewVideoFrameEventType
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(30)]
         int SearchDevice();
@@ -172,4 +292,35 @@ namespace CameraControlLib
 
     [ComVisible(false)]
     public delegate void _ICamControlEvents_OnSearchDeviceEventHandler([In] int EventType, [In] int Param);
+
+    /// <summary>
+    /// The coclass interface: `new CamControl()` makes a CamControlClass.
+    /// </summary>
+    [Guid("6A02BE52-1E2D-425D-9DBA-2B2E386FF504")]
+    [CoClass(typeof(CamControlClass))]
+    [ComImport]
+    public interface CamControl : ICamControl, _ICamControlEvents_Event
+    {
+    }
+
+    /// <summary>
+    /// The control's events as .NET events. The runtime hands every add and remove of them to the
+    /// provider that ComEventInterface names.
+    /// </summary>
+    [ComEventInterface(typeof(_ICamControlEvents), typeof(_ICamControlEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface _ICamControlEvents_Event
+    {
+        event _ICamControlEvents_OnCameraEventEventHandler OnCameraEvent;
+        event _ICamControlEvents_OnNewVideoFrameEventHandler OnNewVideoFrame;
+        event _ICamControlEvents_OnNewAudioSampleEventHandler OnNewAudioSample;
+        event _ICamControlEvents_OnLButtonDblClkEventHandler OnLButtonDblClk;
+        event _ICamControlEvents_OnRButtonDblClkEventHandler OnRButtonDblClk;
+        event _ICamControlEvents_OnLButtonDownEventHandler OnLButtonDown;
+        event _ICamControlEvents_OnRButtonDownEventHandler OnRButtonDown;
+        event _ICamControlEvents_OnLButtonUpEventHandler OnLButtonUp;
+        event _ICamControlEvents_OnRButtonUpEventHandler OnRButtonUp;
+        event _ICamControlEvents_OnSearchDeviceEventHandler OnSearchDevice;
+    }
 }

@@ -36,6 +36,7 @@ namespace AxCameraControlLib
         private _ICamControlEvents_OnRButtonDownEventHandler _ICamControlEvents_OnRButtonDownEvent_Handler = null;
         private _ICamControlEvents_OnLButtonUpEventHandler _ICamControlEvents_OnLButtonUpEvent_Handler = null;
         private _ICamControlEvents_OnRButtonUpEventHandler _ICamControlEvents_OnRButtonUpEvent_Handler = null;
+        private _ICamControlEvents_OnSearchDeviceEventHandler _ICamControlEvents_OnSearchDeviceEvent_Handler = null;
 
 		/// <summary>
 		/// The CLSID passed to the base constructor must match the ClsidAttribute above, or AxHost
@@ -472,6 +473,14 @@ namespace AxCameraControlLib
             remove { _ICamControlEvents_OnRButtonUpEvent_Handler -= value; }
         }
 
+        public event _ICamControlEvents_OnSearchDeviceEventHandler OnSearchDevice
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            add { _ICamControlEvents_OnSearchDeviceEvent_Handler += value; }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove { _ICamControlEvents_OnSearchDeviceEvent_Handler -= value; }
+        }
+
 		/// <summary>
 		/// The Int32 result comes straight from the ActiveX object. Its meaning, including which
 		/// values mean failure, is defined there, not here.
@@ -774,6 +783,14 @@ namespace AxCameraControlLib
             }
         }
 
+        internal void RaiseOnOnSearchDevice(object sender, _ICamControlEvents_OnSearchDeviceEvent e)
+        {
+            if (_ICamControlEvents_OnSearchDeviceEvent_Handler != null)
+            {
+                _ICamControlEvents_OnSearchDeviceEvent_Handler((System.Object)sender, e);
+            }
+        }
+
 	}
 
 	// Event data for _ICamControlEvents.OnCameraEvent
@@ -915,84 +932,16 @@ namespace AxCameraControlLib
         }
     }
 
-	// added for the ability to handle multiple events
+    // Event data for _ICamControlEvents.OnSearchDevice
+    public class _ICamControlEvents_OnSearchDeviceEvent
+    {
 
-	[ClassInterface(ClassInterfaceType.None)]
-	public class AxCamControlEventMulticaster : CameraControlLib._ICamControlEvents
-	{
-		/// <summary>
-		/// The parent is fixed at construction, and every callback below forwards to it.
-		/// </summary>
-		private AxCamControl parent;
-		
-		public AxCamControlEventMulticaster(AxCamControl parent)
-		{
-			this.parent = parent;
-		}
-
-        public virtual void OnCameraEvent(int param1, int param2)
-		{
-            // Each callback builds a new event data object, so a handler that keeps it does not
-            // see later values.
-            _ICamControlEvents_OnCameraEventEvent e = new _ICamControlEvents_OnCameraEventEvent(param1, param2);
-			parent.RaiseOnOnCameraEvent(parent, e);
-		}
-
-        /// <summary>
-        /// The parameter order must stay in step with the event data constructor, because all three
-        /// values are the same Int32 type and the compiler cannot catch a swap.
-        /// </summary>
-        public virtual void OnNewVideoFrame(int pNewFrameBuffer, int newFrameSize, int pBitmapInfo)
-		{
-			_ICamControlEvents_OnNewVideoFrameEvent e = new _ICamControlEvents_OnNewVideoFrameEvent(pNewFrameBuffer, newFrameSize, pBitmapInfo);
-			parent.RaiseOnOnNewVideoFrame(parent, e);
-		}
-
-        /// <summary>
-        /// The four Int32 parameters are likewise forwarded in order, and a swap would compile
-        /// without error.
-        /// </summary>
-        public virtual void OnNewAudioSample(int pNewAudioSampleBuffer, int newAudioSampleSize, int pNewAudioInfoBuffer, int newAudioInfoSize)
-		{
-			_ICamControlEvents_OnNewAudioSampleEvent e = new _ICamControlEvents_OnNewAudioSampleEvent(pNewAudioSampleBuffer, newAudioSampleSize, pNewAudioInfoBuffer, newAudioInfoSize);
-			parent.RaiseOnOnNewAudioSample(parent, e);
-		}
-
-        public virtual void OnLButtonDblClk(int wParam, int lParam)
-		{
-            
-            _ICamControlEvents_OnLButtonDblClkEvent e = new _ICamControlEvents_OnLButtonDblClkEvent(wParam,lParam);
-			parent.RaiseOnOnLButtonDblClk(parent, e);
-		}
-
-        public virtual void OnRButtonDblClk(int wParam, int lParam)
-		{
-            _ICamControlEvents_OnRButtonDblClkEvent e = new _ICamControlEvents_OnRButtonDblClkEvent(wParam, lParam);
-			parent.RaiseOnOnRButtonDblClk(parent, e);
-		}
-
-        public virtual void OnLButtonDown(int wParam, int lParam)
+        public int eventType;
+        public int param;
+        public _ICamControlEvents_OnSearchDeviceEvent(int eventType, int param)
         {
-            _ICamControlEvents_OnLButtonDownEvent e = new _ICamControlEvents_OnLButtonDownEvent(wParam, lParam);
-            parent.RaiseOnOnLButtonDown(parent, e);
-        }
-
-        public virtual void OnRButtonDown(int wParam, int lParam)
-        {
-            _ICamControlEvents_OnRButtonDownEvent e = new _ICamControlEvents_OnRButtonDownEvent(wParam, lParam);
-            parent.RaiseOnOnRButtonDown(parent, e);
-        }
-
-        public virtual void OnLButtonUp(int wParam, int lParam)
-        {
-            _ICamControlEvents_OnLButtonUpEvent e = new _ICamControlEvents_OnLButtonUpEvent(wParam, lParam);
-            parent.RaiseOnOnLButtonUp(parent, e);
-        }
-
-        public virtual void OnRButtonUp(int wParam, int lParam)
-        {
-            _ICamControlEvents_OnRButtonUpEvent e = new _ICamControlEvents_OnRButtonUpEvent(wParam, lParam);
-            parent.RaiseOnOnRButtonUp(parent, e);
+            this.eventType = eventType;
+            this.param = param;
         }
     }
 
@@ -1009,13 +958,5 @@ namespace AxCameraControlLib
     public delegate void _ICamControlEvents_OnLButtonUpEventHandler(object sender, _ICamControlEvents_OnLButtonUpEvent e);
 
     public delegate void _ICamControlEvents_OnNewAudioSampleEventHandler(object sender, _ICamControlEvents_OnNewAudioSampleEvent e);
-
-    public delegate void _ICamControlEvents_OnNewVideoFrameEventHandler(object sender, _ICamControlEvents_OnNewVideoFrameEvent e);
-
-    public delegate void _ICamControlEvents_OnRButtonDblClkEventHandler(object sender, _ICamControlEvents_OnRButtonDblClkEvent e);
-
-    public delegate void _ICamControlEvents_OnRButtonDownEventHandler(object sender, _ICamControlEvents_OnRButtonDownEvent e);
-
-    public delegate void _ICamControlEvents_OnRButtonUpEventHandler(object sender, _ICamControlEvents_OnRButtonUpEvent e);
 
 }

@@ -186,4 +186,34 @@ namespace CameraControlLib
     public delegate void _ICamControlEvents_OnRButtonUpEventHandler(
                 [System.Runtime.InteropServices.InAttribute()] System.Int32 wParam, 
                 [System.Runtime.InteropServices.InAttribute()] System.Int32 lParam);
+    
+    /// <summary>
+    /// The coclass interface: `new CamControl()` makes a CamControlClass.
+    /// </summary>
+    [System.Runtime.InteropServices.GuidAttribute("6A02BE52-1E2D-425D-9DBA-2B2E386FF504")]
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(CamControlClass))]
+    [System.Runtime.InteropServices.ComImport()]
+    public interface CamControl : ICamControl, _ICamControlEvents_Event
+    {
+    }
+    
+    /// <summary>
+    /// The control's events as .NET events. The runtime hands every add and remove of them to the
+    /// provider that ComEventInterface names.
+    /// </summary>
+    [System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(_ICamControlEvents), typeof(_ICamControlEvents_EventProvider))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public interface _ICamControlEvents_Event
+    {
+        event _ICamControlEvents_OnCameraEventEventHandler OnCameraEvent;
+        event _ICamControlEvents_OnNewVideoFrameEventHandler OnNewVideoFrame;
+        event _ICamControlEvents_OnNewAudioSampleEventHandler OnNewAudioSample;
+        event _ICamControlEvents_OnLButtonDblClkEventHandler OnLButtonDblClk;
+        event _ICamControlEvents_OnRButtonDblClkEventHandler OnRButtonDblClk;
+        event _ICamControlEvents_OnLButtonDownEventHandler OnLButtonDown;
+        event _ICamControlEvents_OnRButtonDownEventHandler OnRButtonDown;
+        event _ICamControlEvents_OnLButtonUpEventHandler OnLButtonUp;
+        event _ICamControlEvents_OnRButtonUpEventHandler OnRButtonUp;
+    }
 }

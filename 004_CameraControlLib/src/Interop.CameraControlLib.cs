@@ -650,6 +650,51 @@ namespace CameraControlLib {
 
         public void Dispose() {
         }
+
+        event _ICamControlEvents_OnCameraEventEventHandler _ICamControlEvents_Event.OnCameraEvent {
+            add { this.add_OnCameraEvent(value); }
+            remove { this.remove_OnCameraEvent(value); }
+        }
+
+        event _ICamControlEvents_OnNewVideoFrameEventHandler _ICamControlEvents_Event.OnNewVideoFrame {
+            add { this.add_OnNewVideoFrame(value); }
+            remove { this.remove_OnNewVideoFrame(value); }
+        }
+
+        event _ICamControlEvents_OnNewAudioSampleEventHandler _ICamControlEvents_Event.OnNewAudioSample {
+            add { this.add_OnNewAudioSample(value); }
+            remove { this.remove_OnNewAudioSample(value); }
+        }
+
+        event _ICamControlEvents_OnLButtonDblClkEventHandler _ICamControlEvents_Event.OnLButtonDblClk {
+            add { this.add_OnLButtonDblClk(value); }
+            remove { this.remove_OnLButtonDblClk(value); }
+        }
+
+        event _ICamControlEvents_OnRButtonDblClkEventHandler _ICamControlEvents_Event.OnRButtonDblClk {
+            add { this.add_OnRButtonDblClk(value); }
+            remove { this.remove_OnRButtonDblClk(value); }
+        }
+
+        event _ICamControlEvents_OnLButtonDownEventHandler _ICamControlEvents_Event.OnLButtonDown {
+            add { this.add_OnLButtonDown(value); }
+            remove { this.remove_OnLButtonDown(value); }
+        }
+
+        event _ICamControlEvents_OnRButtonDownEventHandler _ICamControlEvents_Event.OnRButtonDown {
+            add { this.add_OnRButtonDown(value); }
+            remove { this.remove_OnRButtonDown(value); }
+        }
+
+        event _ICamControlEvents_OnLButtonUpEventHandler _ICamControlEvents_Event.OnLButtonUp {
+            add { this.add_OnLButtonUp(value); }
+            remove { this.remove_OnLButtonUp(value); }
+        }
+
+        event _ICamControlEvents_OnRButtonUpEventHandler _ICamControlEvents_Event.OnRButtonUp {
+            add { this.add_OnRButtonUp(value); }
+            remove { this.remove_OnRButtonUp(value); }
+        }
     }
     
     // CamControl 
@@ -722,6 +767,18 @@ namespace CameraControlLib {
         [return: MarshalAs(UnmanagedType.BStr)]
         [DispId(27)]
         public virtual extern string GetCameraParameter([In] [MarshalAs(UnmanagedType.BStr)] string GroupName, [In] [MarshalAs(UnmanagedType.BStr)] string ParameterName);
+        /// <summary>
+        /// The runtime sends each add and remove of these events to the event provider.
+        /// </summary>
+        public virtual extern event _ICamControlEvents_OnCameraEventEventHandler OnCameraEvent;
+        public virtual extern event _ICamControlEvents_OnNewVideoFrameEventHandler OnNewVideoFrame;
+        public virtual extern event _ICamControlEvents_OnNewAudioSampleEventHandler OnNewAudioSample;
+        public virtual extern event _ICamControlEvents_OnLButtonDblClkEventHandler OnLButtonDblClk;
+        public virtual extern event _ICamControlEvents_OnRButtonDblClkEventHandler OnRButtonDblClk;
+        public virtual extern event _ICamControlEvents_OnLButtonDownEventHandler OnLButtonDown;
+        public virtual extern event _ICamControlEvents_OnRButtonDownEventHandler OnRButtonDown;
+        public virtual extern event _ICamControlEvents_OnLButtonUpEventHandler OnLButtonUp;
+        public virtual extern event _ICamControlEvents_OnRButtonUpEventHandler OnRButtonUp;
     }
     
     /// <summary>
