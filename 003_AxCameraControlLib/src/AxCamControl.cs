@@ -648,6 +648,39 @@ namespace AxCameraControlLib
 			System.String ret = ocx.GetCameraParameter(groupName, parameterName);
 			return ret;
 		}
+
+		/// <summary>
+		/// Starts a device search; the devices found arrive through OnSearchDevice.
+		/// </summary>
+		public virtual System.Int32 SearchDevice()
+		{
+			if (ocx == null)
+			{
+				throw new AxHost.InvalidActiveXStateException("SearchDevice", AxHost.ActiveXInvokeKind.MethodInvoke);
+			}
+			System.Int32 ret = ocx.SearchDevice();
+			return ret;
+		}
+
+		public virtual System.String GetDeviceInfo(System.Int32 iDevice, CameraControlLib.FoundDeviceInfo iInfo)
+		{
+			if (ocx == null)
+			{
+				throw new AxHost.InvalidActiveXStateException("GetDeviceInfo", AxHost.ActiveXInvokeKind.MethodInvoke);
+			}
+			System.String ret = ocx.GetDeviceInfo(iDevice, iInfo);
+			return ret;
+		}
+
+		public virtual System.Int32 PTCommand(System.Int32 cmd)
+		{
+			if (ocx == null)
+			{
+				throw new AxHost.InvalidActiveXStateException("PTCommand", AxHost.ActiveXInvokeKind.MethodInvoke);
+			}
+			System.Int32 ret = ocx.PTCommand(cmd);
+			return ret;
+		}
 		// handle attaching control sink (event handling)
 
 		protected override void CreateSink()

@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using AxCameraControlLib;
 using Xunit;
 
@@ -30,6 +31,22 @@ namespace CameraControl.Tests
 
                 // no handler on OnCameraEvent: dropped without error
                 sink.OnCameraEvent(1, 2);
+            }
+        }
+
+        [Fact]
+        public void MembersThrowForTheirNameAndKindBeforeAnActiveXIsAttached()
+        {
+            using (var control = new AxCamControl())
+            {
+                string host;
+                var get = Assert.Throws<AxHost.InvalidActiveXStateException>(() => host = control.RemoteHost);
+                var set = Assert.Throws<AxHost.InvalidActiveXStateException>(() => control.RemotePort = 80);
+                var invoke = Assert.Throws<AxHost.InvalidActiveXStateException>(() => control.SearchDevice());
+                // Mono's text for the exception is "kind:member", a method's kind written "Invoke"
+                Assert.Equal("PropertyGet:RemoteHost", get.ToString());
+                Assert.Equal("PropertySet:RemotePort", set.ToString());
+                Assert.Equal("Invoke:SearchDevice", invoke.ToString());
             }
         }
     }
