@@ -648,7 +648,27 @@ namespace CameraControlLib {
             m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(connectionPointContainer_Renamed));
         }
 
+        /// <summary>
+        /// Unadvises every helper still in the list and releases the connection point. Like
+        /// finalization cleanup it lets no exception out.
+        /// </summary>
         public void Dispose() {
+            System.Threading.Monitor.Enter(this);
+            try {
+                if ((this.m_ConnectionPoint != null)) {
+                    foreach (_ICamControlEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers) {
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                }
+            }
+            catch (System.Exception) {
+            }
+            finally {
+                this.m_ConnectionPoint = null;
+                this.m_aEventSinkHelpers = null;
+                System.Threading.Monitor.Exit(this);
+            }
         }
 
         event _ICamControlEvents_OnCameraEventEventHandler _ICamControlEvents_Event.OnCameraEvent {

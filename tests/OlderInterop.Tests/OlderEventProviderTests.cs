@@ -46,5 +46,16 @@ namespace CameraControl.Tests
                 Assert.Equal(new[] { "second 3,4" }, calls);
             }
         }
+
+        [Fact]
+        public void DisposeUnadvisesEverySink()
+        {
+            var control = new ConnectionPoint<_ICamControlEvents, _ICamControlEvents_Event>();
+            control.Events.OnCameraEvent += (a, b) => Record("camera", a, b);
+            control.Events.OnRButtonUp += (a, b) => Record("up", a, b);
+
+            control.Dispose();
+            Assert.Empty(control.Sinks);
+        }
     }
 }
