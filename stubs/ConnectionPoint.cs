@@ -3,7 +3,7 @@
 // object, hands every add and remove of the control's events to one event provider: the type that the
 // ComEventInterface attribute on TEvents names, made once with this object as its container. Tests and
 // the example call the advised sinks (Sinks) to play the control's part when it fires an event.
-// Generic over the sink interface, so that the older interop (004) is served by the same code.
+// Generic over the sink interface, so that the older interop (OlderInterop) is served by the same code.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
