@@ -53,11 +53,11 @@ namespace CameraControlLib
         /// Each callback checks for null first, because the control may raise events that no
         /// handler is attached to. Invoking a null delegate would throw inside the COM callback.
         /// </summary>
-        public void OnCameraEvent(int a, int b)
+        public void OnCameraEvent(int param1, int param2)
         {
             if (m_OnCameraEventDelegate != null)
             {
-                m_OnCameraEventDelegate(a, b);
+                m_OnCameraEventDelegate(param1, param2);
                 return;
             }
         }
@@ -66,11 +66,11 @@ namespace CameraControlLib
         /// The three values are passed through unchanged. Their meaning is fixed by the control,
         /// not by this sink.
         /// </summary>
-        public void OnNewVideoFrame(int a, int b, int c)
+        public void OnNewVideoFrame(int pNewFrameBuffer, int NewFrameSize, int pBitmapInfo)
         {
             if (m_OnNewVideoFrameDelegate != null)
             {
-                m_OnNewVideoFrameDelegate(a, b, c);
+                m_OnNewVideoFrameDelegate(pNewFrameBuffer, NewFrameSize, pBitmapInfo);
                 return;
             }
         }
@@ -79,65 +79,65 @@ namespace CameraControlLib
         /// The audio sample event carries four values, one more than the video frame event. Keep
         /// the order the interface declares.
         /// </summary>
-        public void OnNewAudioSample(int a, int b, int c, int d)
+        public void OnNewAudioSample(int pNewAudioSampleBuffer, int NewAudioSampleSize, int pNewAudioInfoBuffer, int NewAudioInfoSize)
         {
             if (m_OnNewAudioSampleDelegate != null)
             {
-                m_OnNewAudioSampleDelegate(a, b, c, d);
+                m_OnNewAudioSampleDelegate(pNewAudioSampleBuffer, NewAudioSampleSize, pNewAudioInfoBuffer, NewAudioInfoSize);
                 return;
             }
         }
 
-        public void OnLButtonDblClk(int a, int b)
+        public void OnLButtonDblClk(int wParam, int lParam)
         {
             if (m_OnLButtonDblClkDelegate != null)
             {
-                m_OnLButtonDblClkDelegate(a, b);
+                m_OnLButtonDblClkDelegate(wParam, lParam);
                 return;
             }
         }
 
-        public void OnRButtonDblClk(int a, int b)
+        public void OnRButtonDblClk(int wParam, int lParam)
         {
             if (m_OnRButtonDblClkDelegate != null)
             {
-                m_OnRButtonDblClkDelegate(a, b);
+                m_OnRButtonDblClkDelegate(wParam, lParam);
                 return;
             }
         }
 
-        public void OnLButtonDown(int a, int b)
+        public void OnLButtonDown(int wParam, int lParam)
         {
             if (m_OnLButtonDownDelegate != null)
             {
-                m_OnLButtonDownDelegate(a, b);
+                m_OnLButtonDownDelegate(wParam, lParam);
                 return;
             }
         }
 
-        public void OnRButtonDown(int a, int b)
+        public void OnRButtonDown(int wParam, int lParam)
         {
             if (m_OnRButtonDownDelegate != null)
             {
-                m_OnRButtonDownDelegate(a, b);
+                m_OnRButtonDownDelegate(wParam, lParam);
                 return;
             }
         }
 
-        public void OnLButtonUp(int a, int b)
+        public void OnLButtonUp(int wParam, int lParam)
         {
             if (m_OnLButtonUpDelegate != null)
             {
-                m_OnLButtonUpDelegate(a, b);
+                m_OnLButtonUpDelegate(wParam, lParam);
                 return;
             }
         }
 
-        public void OnRButtonUp(int a, int b)
+        public void OnRButtonUp(int wParam, int lParam)
         {
             if (m_OnRButtonUpDelegate != null)
             {
-                m_OnRButtonUpDelegate(a, b);
+                m_OnRButtonUpDelegate(wParam, lParam);
                 return;
             }
         }
@@ -146,11 +146,11 @@ namespace CameraControlLib
         /// Raised after a device search. Handlers can then read each found device's details through
         /// GetDeviceInfo.
         /// </summary>
-        public void OnSearchDevice(int a, int b)
+        public void OnSearchDevice(int EventType, int Param)
         {
             if (m_OnSearchDeviceDelegate != null)
             {
-                m_OnSearchDeviceDelegate(a, b);
+                m_OnSearchDeviceDelegate(EventType, Param);
                 return;
             }
         }

@@ -43,24 +43,24 @@ namespace CameraControlLib {
         /// forwarding. It also covers the moment between Advise and the delegate assignment in
         /// add_, when a callback can already arrive.
         /// </summary>
-        public void OnCameraEvent(int Camera, int EventCode) {
+        public void OnCameraEvent(int param1, int param2) {
             if ((this.m_OnCameraEventDelegate != null)) {
-                this.m_OnCameraEventDelegate(Camera, EventCode);
+                this.m_OnCameraEventDelegate(param1, param2);
             }
         }
 
-        public void OnNewVideoFrame(int width, int height, int TimeStamp) {
+        public void OnNewVideoFrame(int pNewFrameBuffer, int NewFrameSize, int pBitmapInfo) {
             if ((this.m_OnNewVideoFrameDelegate != null)) {
-                this.m_OnNewVideoFrameDelegate(width, height, TimeStamp);
+                this.m_OnNewVideoFrameDelegate(pNewFrameBuffer, NewFrameSize, pBitmapInfo);
             }
         }
 
         /// <summary>
         /// Arguments are passed through unchanged. Their meaning and units are set by the control.
         /// </summary>
-        public void OnNewAudioSample(int length, int duration, int data, int TimeStamp) {
+        public void OnNewAudioSample(int pNewAudioSampleBuffer, int NewAudioSampleSize, int pNewAudioInfoBuffer, int NewAudioInfoSize) {
             if ((this.m_OnNewAudioSampleDelegate != null)) {
-                this.m_OnNewAudioSampleDelegate(length, duration, data, TimeStamp);
+                this.m_OnNewAudioSampleDelegate(pNewAudioSampleBuffer, NewAudioSampleSize, pNewAudioInfoBuffer, NewAudioInfoSize);
             }
         }
 
@@ -644,8 +644,8 @@ namespace CameraControlLib {
         /// The cast queries the COM object for IConnectionPointContainer. It throws
         /// InvalidCastException if the object does not support that interface.
         /// </summary>
-        public _ICamControlEvents_EventProvider(object connectionPointContainer_Renamed) {
-            m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(connectionPointContainer_Renamed));
+        public _ICamControlEvents_EventProvider(object connectionPointContainer) {
+            m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(connectionPointContainer));
         }
 
         /// <summary>
