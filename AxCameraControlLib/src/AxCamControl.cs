@@ -491,8 +491,7 @@ namespace AxCameraControlLib
 			{
 				throw new AxHost.InvalidActiveXStateException("StartReceiveVideo", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int32 ret = ocx.StartReceiveVideo();
-			return ret;
+			return ocx.StartReceiveVideo();
 		}
 
 		/// <summary>
@@ -514,8 +513,7 @@ namespace AxCameraControlLib
 			{
 				throw new AxHost.InvalidActiveXStateException("StartReceiveAudio", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int32 ret = ocx.StartReceiveAudio();
-			return ret;
+			return ocx.StartReceiveAudio();
 		}
 
 		public virtual void StopReceiveAudio()
@@ -536,8 +534,7 @@ namespace AxCameraControlLib
 			{
 				throw new AxHost.InvalidActiveXStateException("StartTransmitAudio", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int32 ret = ocx.StartTransmitAudio();
-			return ret;
+			return ocx.StartTransmitAudio();
 		}
 
 		public virtual void StopTransmitAudio()
@@ -594,8 +591,7 @@ namespace AxCameraControlLib
 			{
 				throw new AxHost.InvalidActiveXStateException("FactoryDefault", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int32 ret = ocx.FactoryDefault();
-			return ret;
+			return ocx.FactoryDefault();
 		}
 
 		public virtual System.Int32 Restart()
@@ -604,8 +600,7 @@ namespace AxCameraControlLib
 			{
 				throw new AxHost.InvalidActiveXStateException("Restart", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int32 ret = ocx.Restart();
-			return ret;
+			return ocx.Restart();
 		}
 
 		/// <summary>
@@ -618,8 +613,7 @@ namespace AxCameraControlLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GetConfig", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.String ret = ocx.GetConfig();
-			return ret;
+			return ocx.GetConfig();
 		}
 
 		/// <summary>
@@ -632,8 +626,7 @@ namespace AxCameraControlLib
 			{
 				throw new AxHost.InvalidActiveXStateException("SetCameraParameter", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int32 ret = ocx.SetCameraParameter(groupName, parameterName, parameterValue);
-			return ret;
+			return ocx.SetCameraParameter(groupName, parameterName, parameterValue);
 		}
 
 		/// <summary>
@@ -645,8 +638,7 @@ namespace AxCameraControlLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GetCameraParameter", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.String ret = ocx.GetCameraParameter(groupName, parameterName);
-			return ret;
+			return ocx.GetCameraParameter(groupName, parameterName);
 		}
 
 		/// <summary>
@@ -658,8 +650,7 @@ namespace AxCameraControlLib
 			{
 				throw new AxHost.InvalidActiveXStateException("SearchDevice", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int32 ret = ocx.SearchDevice();
-			return ret;
+			return ocx.SearchDevice();
 		}
 
 		public virtual System.String GetDeviceInfo(System.Int32 iDevice, CameraControlLib.FoundDeviceInfo iInfo)
@@ -668,8 +659,7 @@ namespace AxCameraControlLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GetDeviceInfo", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.String ret = ocx.GetDeviceInfo(iDevice, iInfo);
-			return ret;
+			return ocx.GetDeviceInfo(iDevice, iInfo);
 		}
 
 		public virtual System.Int32 PTCommand(System.Int32 cmd)
@@ -678,8 +668,7 @@ namespace AxCameraControlLib
 			{
 				throw new AxHost.InvalidActiveXStateException("PTCommand", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int32 ret = ocx.PTCommand(cmd);
-			return ret;
+			return ocx.PTCommand(cmd);
 		}
 		// handle attaching control sink (event handling)
 
@@ -693,7 +682,7 @@ namespace AxCameraControlLib
 				// This connects the multicaster as the sink for _ICamControlEvents. If it throws,
 				// the control still answers calls, but none of the On… events ever reaches a
 				// handler, and nothing here reports that.
-				cookie = new AxHost.ConnectionPointCookie(ocx, (object)eventMulticaster, typeof(CameraControlLib._ICamControlEvents));
+				cookie = new AxHost.ConnectionPointCookie(ocx, eventMulticaster, typeof(CameraControlLib._ICamControlEvents));
 			}
 			catch (Exception)
 			{
@@ -737,7 +726,7 @@ namespace AxCameraControlLib
 			if (_ICamControlEvents_OnCameraEventEvent_Handler != null)
 			{
 				// Handlers run on the thread the ActiveX object used to call the sink.
-				_ICamControlEvents_OnCameraEventEvent_Handler((System.Object)sender, e);
+				_ICamControlEvents_OnCameraEventEvent_Handler(sender, e);
 			}
 		}
 
@@ -749,7 +738,7 @@ namespace AxCameraControlLib
         {
             if (_ICamControlEvents_OnNewVideoFrameEvent_Handler != null)
             {
-                _ICamControlEvents_OnNewVideoFrameEvent_Handler((System.Object)sender, e);
+                _ICamControlEvents_OnNewVideoFrameEvent_Handler(sender, e);
             }
         }
 
@@ -760,7 +749,7 @@ namespace AxCameraControlLib
         {
             if (_ICamControlEvents_OnNewAudioSampleEvent_Handler != null)
             {
-                _ICamControlEvents_OnNewAudioSampleEvent_Handler((System.Object)sender, e);
+                _ICamControlEvents_OnNewAudioSampleEvent_Handler(sender, e);
             }
         }
 
@@ -772,7 +761,7 @@ namespace AxCameraControlLib
         {
             if (_ICamControlEvents_OnLButtonDblClkEvent_Handler != null)
             {
-                _ICamControlEvents_OnLButtonDblClkEvent_Handler((System.Object)sender, e);
+                _ICamControlEvents_OnLButtonDblClkEvent_Handler(sender, e);
             }
         }
 
@@ -780,7 +769,7 @@ namespace AxCameraControlLib
         {
             if (_ICamControlEvents_OnRButtonDblClkEvent_Handler != null)
             {
-                _ICamControlEvents_OnRButtonDblClkEvent_Handler((System.Object)sender, e);
+                _ICamControlEvents_OnRButtonDblClkEvent_Handler(sender, e);
             }
         }
 
@@ -788,7 +777,7 @@ namespace AxCameraControlLib
         {
             if (_ICamControlEvents_OnLButtonDownEvent_Handler != null)
             {
-                _ICamControlEvents_OnLButtonDownEvent_Handler((System.Object)sender, e);
+                _ICamControlEvents_OnLButtonDownEvent_Handler(sender, e);
             }
         }
 
@@ -796,7 +785,7 @@ namespace AxCameraControlLib
         {
             if (_ICamControlEvents_OnRButtonDownEvent_Handler != null)
             {
-                _ICamControlEvents_OnRButtonDownEvent_Handler((System.Object)sender, e);
+                _ICamControlEvents_OnRButtonDownEvent_Handler(sender, e);
             }
         }
 
@@ -804,7 +793,7 @@ namespace AxCameraControlLib
         {
             if (_ICamControlEvents_OnLButtonUpEvent_Handler != null)
             {
-                _ICamControlEvents_OnLButtonUpEvent_Handler((System.Object)sender, e);
+                _ICamControlEvents_OnLButtonUpEvent_Handler(sender, e);
             }
         }
 
@@ -812,7 +801,7 @@ namespace AxCameraControlLib
         {
             if (_ICamControlEvents_OnRButtonUpEvent_Handler != null)
             {
-                _ICamControlEvents_OnRButtonUpEvent_Handler((System.Object)sender, e);
+                _ICamControlEvents_OnRButtonUpEvent_Handler(sender, e);
             }
         }
 
@@ -820,7 +809,7 @@ namespace AxCameraControlLib
         {
             if (_ICamControlEvents_OnSearchDeviceEvent_Handler != null)
             {
-                _ICamControlEvents_OnSearchDeviceEvent_Handler((System.Object)sender, e);
+                _ICamControlEvents_OnSearchDeviceEvent_Handler(sender, e);
             }
         }
 

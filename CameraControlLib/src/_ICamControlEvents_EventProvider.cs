@@ -35,7 +35,7 @@ namespace CameraControlLib
             m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tmp);
             // m_ConnectionPoint is assigned only after FindConnectionPoint returns. If the lookup
             // throws, the field stays null and the next add tries again.
-            m_ConnectionPoint = (IConnectionPoint)tmp;
+            m_ConnectionPoint = tmp;
             m_aEventSinkHelpers = new ArrayList();
         }
 
