@@ -31,7 +31,7 @@ namespace CameraControlLib
         private void Init()
         {
             IConnectionPoint tmp = null;
-            Guid tmpGuid = new Guid(0x6de7da05, 0xd95f, 0x4a65, 0x88, 0xd8, 0x67, 0x42, 0xbe, 0x80, 0xe8, 0x86);
+            Guid tmpGuid = typeof(_ICamControlEvents).GUID;
             m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tmp);
             // m_ConnectionPoint is assigned only after FindConnectionPoint returns. If the lookup
             // throws, the field stays null and the next add tries again.

@@ -146,25 +146,8 @@ namespace CameraControlLib {
         /// </summary>
         private void Init() {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint tmpConnectionPoint = null;
-            // Interface ID of the event interface, written as raw bytes. It must match the
-            // identifier the control's type library gives _ICamControlEvents.
-            System.Guid tmpGuid = new System.Guid(new byte[] {
-                        5,
-                        218,
-                        231,
-                        109,
-                        95,
-                        217,
-                        101,
-                        74,
-                        136,
-                        216,
-                        103,
-                        66,
-                        190,
-                        128,
-                        232,
-                        134});
+            // Interface ID of the event interface, the one its Guid attribute gives it.
+            System.Guid tmpGuid = typeof(_ICamControlEvents).GUID;
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tmpConnectionPoint);
             this.m_ConnectionPoint = tmpConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
